@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Installs what is missing (Mono), builds every part and runs all tests.
+set -e
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+if ! command -v mono >/dev/null; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete >/dev/null
+fi
+dotnet build ExternalIntegration.sln
+dotnet test ExternalIntegration.sln --no-build
