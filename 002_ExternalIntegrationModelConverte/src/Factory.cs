@@ -14,7 +14,7 @@ using AlneDex.Services.Marketplace.Contracts.Workflow;
 using AlneDex.CommonBusiness.Services.Contracts.RuntimeData.Organization;
 using ExternalIntegration.InterfaceModule;
 using ExternalIntegration.InterfaceModel.v1;
-using ExternalIntegration.InterfaceModel.v1.CommonEnums;
+using static ExternalIntegration.InterfaceModel.v1.CommonEnums;
 using ExternalIntegration.InterfaceModel.v1.ModuleNotifications;
 using ExternalIntegration.InterfaceModel.v1.OrderManagement;
 using ExternalIntegration.InterfaceModel.v1.OrderReview;

@@ -6,13 +6,9 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// Award data contract. Links back to its buyer dossier and request both by numeric id and by
     /// unique identifier, so the two must stay consistent.
     /// </summary>
-    [System.Runtime.Serialization.DataContractAttribute()]
-    [Serializable()]
-    public class AwardModel
+    public partial class AwardModel
     {
         #region Private Fields
-        private long _id;
-        private string _uniqueIdentifier;
         private long _originatorPartyId;
         private long? _submissionUserId;
 
@@ -20,10 +16,7 @@ namespace ExternalIntegration.InterfaceModel.v1
         /// Non-nullable id. An absent value deserializes as 0.
         /// </summary>
         private long _buyerDossierId;
-        private string _buyerDossierUniqueIdentifier;
         private long _requestId;
-        private string _requestUniqueIdentifier;
-        private string _ppi;
 
         private string _description;
         /// <summary>
@@ -74,18 +67,6 @@ namespace ExternalIntegration.InterfaceModel.v1
         #region Public Properties
 
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public long Id
-        {
-            get { return _id; }
-            set { _id = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string UniqueIdentifier
-        {
-            get { return _uniqueIdentifier; }
-            set { _uniqueIdentifier = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public long OriginatorPartyId
         {
             get { return _originatorPartyId; }
@@ -105,30 +86,11 @@ namespace ExternalIntegration.InterfaceModel.v1
             set { _buyerDossierId = value; }
         }
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string BuyerDossierUniqueIdentifier
-        {
-            get { return _buyerDossierUniqueIdentifier; }
-            set { _buyerDossierUniqueIdentifier = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public long RequestId
         {
             get { return _requestId; }
             set { _requestId = value; }
         }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string RequestUniqueIdentifier
-        {
-            get { return _requestUniqueIdentifier; }
-            set { _requestUniqueIdentifier = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string PPI
-        {
-            get { return _ppi; }
-            set { _ppi = value; }
-        }
-
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public string Description
         {

@@ -9,7 +9,7 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// </summary>
     [Serializable]
     [DataContract]
-    public class AwardModel
+    public partial class AwardModel
     {
         private long _id;
         private string _uniqueIdentifier;

@@ -5,12 +5,9 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// <summary>
     /// Per-supplier award report row, tied to its award by both AwardId and AwardUniqueIdentifier.
     /// </summary>
-    [System.Runtime.Serialization.DataContractAttribute()]
-    [Serializable()]
-    public class AwardSupplierReportModel
+    public partial class AwardSupplierReportModel
     {
         #region Private Fields
-        private long _id;
         private string _uniqueIdentifier;
         private long _originatorPartyId;
         private long? _submissionUserId;
@@ -51,12 +48,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 
         #region Public Properties
 
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public long Id
-        {
-            get { return _id; }
-            set { _id = value; }
-        }
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public string UniqueIdentifier
         {

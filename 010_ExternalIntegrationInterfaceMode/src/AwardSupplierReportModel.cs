@@ -8,7 +8,7 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// </summary>
     [Serializable]
     [DataContract]
-    public class AwardSupplierReportModel
+    public partial class AwardSupplierReportModel
     {
         private long _id;
         private string _contractUniqueIdentifier;

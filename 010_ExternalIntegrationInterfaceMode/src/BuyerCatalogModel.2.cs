@@ -5,13 +5,9 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// <summary>
     /// Buyer catalog data contract, referenced by buyer dossiers through BuyerCatalogId.
     /// </summary>
-    [System.Runtime.Serialization.DataContractAttribute()]
-    [Serializable()]
-    public class BuyerCatalogModel
+    public partial class BuyerCatalogModel
     {
         #region Private Fields
-        private long _id;
-        private string _uniqueIdentifier;
         private long _originatorPartyId;
         private long? _submissionUserId;
 
@@ -33,18 +29,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 
         #region Public Properties
 
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public long Id
-        {
-            get { return _id; }
-            set { _id = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string UniqueIdentifier
-        {
-            get { return _uniqueIdentifier; }
-            set { _uniqueIdentifier = value; }
-        }
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public long OriginatorPartyId
         {

@@ -8,7 +8,7 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// </summary>
     [Serializable]
     [DataContract]
-    public class BuyerCatalogModel
+    public partial class BuyerCatalogModel
     {
         private long _id;
         private string _uniqueIdentifier;

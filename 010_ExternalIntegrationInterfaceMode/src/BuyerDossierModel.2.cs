@@ -2,8 +2,6 @@ using System;
 
 namespace ExternalIntegration.InterfaceModel.v1
 {
-    [System.Runtime.Serialization.DataContractAttribute()]
-    [Serializable]
     public partial class BuyerDossierModel
     {
         #region Private Fields
@@ -11,8 +9,6 @@ namespace ExternalIntegration.InterfaceModel.v1
         /// Buyer dossier data contract. The class is partial, and the NoticeTypeLovEnum and
         /// DossierPriorInformationEnum types it uses are declared outside this file.
         /// </summary>
-        private long _id;
-        private string _uniqueIdentifier;
         private long _originatorPartyId;
         private long? _submissionUserId;
 
@@ -23,10 +19,6 @@ namespace ExternalIntegration.InterfaceModel.v1
         private string _buyerCatalogUniqueIdentifier;
         private bool? _isActive;
 
-        private string _ppi;
-        private string _name;
-        private string _description;
-        private string _reference;
         /// <summary>
         /// Nullable ints with no enum here. Null means not set.
         /// </summary>
@@ -37,10 +29,6 @@ namespace ExternalIntegration.InterfaceModel.v1
         /// </summary>
         private byte[] _attachments;
 
-        /// <summary>
-        /// The nested enum type is also used by IFactory.GetNoticeTypeMapping.
-        /// </summary>
-        private NoticeTypeLovEnum? _noticeType;
         private bool? _highUrgency;
         private bool? _electronicSealForPaperReply;
         private DossierPriorInformationEnum? _priorInformation;
@@ -75,18 +63,6 @@ namespace ExternalIntegration.InterfaceModel.v1
         #region Public Properties
 
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public long Id
-        {
-            get { return _id; }
-            set { _id = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string UniqueIdentifier
-        {
-            get { return _uniqueIdentifier; }
-            set { _uniqueIdentifier = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public long OriginatorPartyId
         {
             get { return _originatorPartyId; }
@@ -119,30 +95,6 @@ namespace ExternalIntegration.InterfaceModel.v1
         }
 
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string PPI
-        {
-            get { return _ppi; }
-            set { _ppi = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string Name
-        {
-            get { return _name; }
-            set { _name = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string Description
-        {
-            get { return _description; }
-            set { _description = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public string Reference
-        {
-            get { return _reference; }
-            set { _reference = value; }
-        }
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public int? ProcedurePackaging
         {
             get { return _procedurePackaging; }
@@ -161,8 +113,6 @@ namespace ExternalIntegration.InterfaceModel.v1
             set { _attachments = value; }
         }
 
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public NoticeTypeLovEnum? NoticeType { get => _noticeType; set => _noticeType = value; }
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
         public bool? HighUrgency
         {

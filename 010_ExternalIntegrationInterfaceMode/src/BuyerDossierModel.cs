@@ -9,7 +9,7 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// </summary>
     [Serializable]
     [DataContract]
-    public class BuyerDossierModel
+    public partial class BuyerDossierModel
     {
         private long _id;
         private string _uniqueIdentifier;
@@ -543,6 +543,10 @@ namespace ExternalIntegration.InterfaceModel.v1
             Months,
             WeekDays,
             Years,
+        }
+
+        public enum DossierPriorInformationEnum
+        {
         }
 
         public enum NoticeTypeLovEnum

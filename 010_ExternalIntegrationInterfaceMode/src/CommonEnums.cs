@@ -13,7 +13,10 @@ namespace ExternalIntegration.InterfaceModel.v1
         {
             Platform,
             Paper,
-            Both
+            Both,
+            PriceOnly,
+            PriceOnlyTableFormat,
+            PriceOnlyTextFormat
         }
     }
 }

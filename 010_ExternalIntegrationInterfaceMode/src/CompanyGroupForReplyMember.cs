@@ -5,7 +5,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 {
     using System;    
     using System.Runtime.Serialization;    
-    using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 
     /// <summary>
     /// One member of a company group replying together. Nothing here checks that exactly one member

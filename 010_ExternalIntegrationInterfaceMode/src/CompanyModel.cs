@@ -5,7 +5,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 {
     using System;    
     using System.Runtime.Serialization;    
-    using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 
     /// <summary>
     /// Full company record for exchange with outside systems. Every member is optional, so

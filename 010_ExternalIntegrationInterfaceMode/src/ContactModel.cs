@@ -5,7 +5,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 {
     using System;    
     using System.Runtime.Serialization;    
-    using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 
     /// <summary>
     /// Contact and address data. Every field is an optional string except Id, so a missing Id

@@ -1,4 +1,3 @@
-using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 using System;
 using System.Runtime.Serialization;
 

@@ -5,7 +5,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 {
     using System;    
     using System.Runtime.Serialization;    
-    using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 
     /// <summary>
     /// Evaluation criterion node. Level and Depth describe its place in a hierarchy, but this model

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 
 namespace ExternalIntegration.InterfaceModel.v1
 {

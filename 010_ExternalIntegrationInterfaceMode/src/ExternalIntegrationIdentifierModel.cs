@@ -5,7 +5,6 @@ namespace ExternalIntegration.InterfaceModel.v1
 {
     using System;    
     using System.Runtime.Serialization;    
-    using Fenlalio.CommonLibrary.Common.DataObjects.Base;
 
     /// <summary>
     /// Links an internal identifier to an external system's identifier. All type fields are free

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using CommonEnums;
+using static ExternalIntegration.InterfaceModel.v1.CommonEnums;
 
 namespace ExternalIntegration.InterfaceModel.v1
 {
