@@ -1,4 +1,3 @@
-using ExternalIntegration.ExternalIntegratorHelper.Connect.ConnectDtos.ConnectPostSalesOrder;
 using ExternalIntegration.ExternalIntegratorHelper.Connect.ConnectEnums;
 using ExternalIntegration.ExternalIntegratorHelper.Connect.ConnectErrorHandling;
 using ExternalIntegration.ExternalIntegratorHelper.GeneralUse;
@@ -6,11 +5,7 @@ using ExternalIntegration.InterfaceModule;
 using System;
 using System.Configuration;
 using Fenlalio.CommonLibrary.BusinessTransactions;
-using Fenlalio.CommonLibrary.Common;
-using Fenlalio.CommonLibrary.Entities;
 using Fenlalio.CommonLibrary.Entities.Security;
-using Fenlalio.CommonLibrary.SOA;
-using Fenlalio.CommonLibrary.StorageObjects;
 
 namespace ExternalIntegration.ConnectSecurity.v1
 {

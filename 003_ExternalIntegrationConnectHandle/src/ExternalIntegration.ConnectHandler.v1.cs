@@ -1,11 +1,10 @@
 using ExternalIntegration.ExternalIntegratorHelper.Connect.ConnectEnums;
+using ExternalIntegration.ExternalIntegratorHelper.GeneralUse;
 using ExternalIntegration.InterfaceIntegrationResult.v1;
 using ExternalIntegration.InterfaceModule;
 using AlneDex.ExternalIntegration.Entities.Connect.BusinessTransactions;
 using System;
 using System.Collections.Generic;
-using Fenlalio.CommonLibrary.BusinessTransactions;
-using Fenlalio.CommonLibrary.SOA;
 
 namespace ExternalIntegration.ConnectHandler.v1
 {

@@ -1,18 +1,7 @@
-using ExternalIntegration.ExternalIntegratorHelper;
-using ExternalIntegration.ExternalIntegratorHelper.ApiRequests;
-using ExternalIntegration.ExternalIntegratorHelper.ERP.Message;
 using ExternalIntegration.ExternalIntegratorHelper.GeneralUse;
-using ExternalIntegration.ExternalIntegratorHelper.GeneralUse.Enums;
-using ExternalIntegration.ExternalIntegratorHelper.GeneralUse.TransactionSettings;
-using ExternalIntegration.ExternalIntegratorHelper.PrepareMessageObjects;
 using ExternalIntegration.InterfaceModule;
 using AlneDex.Services.Marketplace.Contracts.AppProfiles;
-using Fenlalio.CommonLibrary;
-using Fenlalio.CommonLibrary.ApplicationCompanies;
 using Fenlalio.CommonLibrary.BusinessTransactions;
-using Fenlalio.CommonLibrary.MessageLog;
-using Fenlalio.CommonLibrary.MessageLog.Generated;
-using Fenlalio.CommonLibrary.SOA;
 
 namespace ExternalIntegration.ConnectOffer.v1 {
     /// <summary>
