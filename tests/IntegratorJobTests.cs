@@ -54,9 +54,9 @@ namespace ExternalIntegration.Tests
                 + "Type, FastRetryCounter, FastRetryDelay, SlowRetryCounter, SlowRetryDelay) VALUES ('XVergabe', @p0, " + module + ", " + handler + ", @p1, 1, 30, 1, 2)", operation, type);
         }
 
-        internal static long AddItem(string operation, int state = 0, DateTime? retryDate = null)
+        internal static long AddItem(string operation, int state = 0, DateTime? retryDate = null, string moduleOperation = null)
         {
-            var item = MockModulesTests.XVergabeItem(operation);
+            var item = MockModulesTests.XVergabeItem(moduleOperation ?? operation);
             return Convert.ToInt64(Sql("INSERT INTO PlatformExternalItem (CompanyCode, IntegrationName, OperationUniqueName, UserCode, InternalData, State, RetryDate) "
                 + "VALUES ('C1', 'XVergabe', @p0, 'U1', @p1, @p2, @p3); SELECT LAST_INSERT_ID();", operation, item.InternalData, state, retryDate));
         }
@@ -84,6 +84,28 @@ namespace ExternalIntegration.Tests
             Assert.IsType<DateTime>(Column(id, "SentDate"));
             Assert.Equal(36, ((string)Column(id, "ExternalIdentifier")).Length);
             Assert.Equal(Column(id, "ExternalIdentifier"), Column(id, "Response"));
+        }
+
+        [Fact]
+        public void Cycle_RunsTheResultHandlerThatTheSettingsName()
+        {
+            var handlers = new[] { "IntegrationResultHandler.v1.IntegrationResultHandler", "DEHandler.v1.DEHandler", "ArchiveHandler.v1.ArchiveHandler", "ConnectHandler.v1.ConnectHandler", "DEHandler.v1.NoSuchHandler" };
+            var operations = new[] { "GetAwards", "GetOffers", "GetMessages", "GetProcedureState", "CreateProcedure" };
+            var ids = new long[handlers.Length];
+            for (int i = 0; i < handlers.Length; i++)
+            {
+                string assembly = "ExternalIntegration." + handlers[i].Substring(0, handlers[i].LastIndexOf('.')) + ".dll";
+                AddSettings(operations[i], XVergabeModule, handler: "'" + assembly + "', 'ExternalIntegration." + handlers[i] + "'");
+                ids[i] = AddItem(operations[i], moduleOperation: "pushContract");
+            }
+
+            CycleJob.RunOnce();
+
+            for (int i = 0; i < handlers.Length; i++)
+            {
+                Assert.Equal(1, Column(ids[i], "State"));
+                Assert.Equal(i < 4, Column(ids[i], "ErrorMessage") is DBNull);
+            }
         }
 
         [Fact]

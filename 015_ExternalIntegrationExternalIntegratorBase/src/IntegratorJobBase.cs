@@ -219,6 +219,8 @@ namespace ExternalIntegration.ExternalIntegratorBase
             }
             catch (Exception ex)
             {
+                // The item keeps the state of its integration; the message tells of the handler's failure.
+                item.ErrorMessage = ex.Message;
                 Console.Error.WriteLine("Item {0}, result handler: {1}", item.Id, ex);
             }
         }
