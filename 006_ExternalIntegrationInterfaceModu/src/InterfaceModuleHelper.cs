@@ -284,7 +284,10 @@ namespace ExternalIntegration.InterfaceModule
 
             MarketplaceEauctions,
             MarketplaceExternalIntegration,
-            MarketplaceWorkFlow
+            MarketplaceWorkFlow,
+
+            // Other names of the endpoints above, as their callers name them.
+            PlatformExternalItemIntegrationErrors = CommonLibraryCommunications
         }
 
         #endregion
