@@ -1,6 +1,5 @@
 using ExternalIntegration.InterfaceModel.v1;
 using ExternalIntegration.InterfaceModule;
-using ExternalIntegration.ModelConverter.Properties;
 using AlneDex.CategorizationSystem.MetaModel;
 using AlneDex.CommonBusiness.Services.Contracts.Archive;
 using AlneDex.CommonBusiness.Services.Contracts.Categories;

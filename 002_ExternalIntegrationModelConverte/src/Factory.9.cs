@@ -5,7 +5,7 @@ namespace ExternalIntegration.ModelConverter.v1
 	using Vortal.CommonLibrary.SOA;
 	using System.Collections.Generic;
 
-	public class Factory : IFactory
+	public partial class Factory : IFactory
 	{
     /// <summary>
     /// Builds a new record on every call and copies values from dc. Every member of dc is read

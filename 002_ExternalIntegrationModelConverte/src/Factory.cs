@@ -15,12 +15,6 @@ using AlneDex.CommonBusiness.Services.Contracts.RuntimeData.Organization;
 using ExternalIntegration.InterfaceModule;
 using ExternalIntegration.InterfaceModel.v1;
 using static ExternalIntegration.InterfaceModel.v1.CommonEnums;
-using ExternalIntegration.InterfaceModel.v1.ModuleNotifications;
-using ExternalIntegration.InterfaceModel.v1.OrderManagement;
-using ExternalIntegration.InterfaceModel.v1.OrderReview;
-using ExternalIntegration.InterfaceModel.v1.PPIValidator;
-using ExternalIntegration.InterfaceModel.v1.Protocols;
-using ExternalIntegration.InterfaceModel.v1.RequestsRepliesComplaints;
 using Fenlalio.ReferenceData.Entities.Common;
 using AlneDex.ReferenceData.Entities.Client.Marketplace;
 using AlneDex.Archive.Client;
@@ -31,10 +25,6 @@ namespace ExternalIntegration.ModelConverter.v1
 {
 	public partial class Factory : IFactory
 	{
-		private string marketplaceLocation;
-		private string userCode;
-		private string companyCode;
-
 		/// <summary>
 		/// Must run before any query, since every request message is built from these user, company
 		/// and marketplace values.
