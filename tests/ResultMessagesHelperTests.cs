@@ -34,7 +34,7 @@ namespace ExternalIntegration.Tests
         {
             ServiceAnswers.Register<CUDPlatformExternalItemIntegrationErrorsRequestMessage, object>(request =>
             {
-                sent.AddRange(request.EntitiesToCreate);
+                sent.AddRange(request.EntitiesToCreate.Items);
                 return null;
             });
         }

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using Fenlalio.CommonLibrary.Collections;
-using AlneDex.CategorizationSystem.MetaModel.M2;
-using AlneDex.CategorizationSystem.MetaModel.M3;
-using AlneDex.Archive.Client;
 using ExternalIntegration.InterfaceModel.v1;
 using AlneDex.Services.Marketplace.Contracts.Operations;
 using AlneDex.Services.Marketplace.Contracts.ProcedureProfile;
@@ -103,8 +100,8 @@ namespace ExternalIntegration.ModelConverter.v1
                 if (dc.Result.HasValue)
                 {
                     // Result is a nullable enum; the cast keeps its underlying integer value, and
-                    // Result stays null when the contract has no result.
-                    model.Result = (int?)dc.Result.Value;
+                    // the model's Result stays 0 when the contract has no result.
+                    model.Result = (int)dc.Result.Value;
                 }
                 model.LotUniqueIdentifier = dc.LotUniqueIdentifier;
                 // Each item triggers its own service call here and another in GetPartyModel, so

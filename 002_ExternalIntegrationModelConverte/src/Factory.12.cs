@@ -15,7 +15,7 @@ namespace ExternalIntegration.ModelConverter.v1
             // The endpoint name is resolved from marketplaceLocation, so that field must be set
             // before any lookup. The using block disposes the WCF client on every path, including
             // the early return inside it.
-            using (var client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
+            using (var client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
             {
                 // The request info carries userCode and companyCode, so the service scopes the
                 // result to that user and company rather than to anything in the arguments.

@@ -1,12 +1,8 @@
 using ExternalIntegration.InterfaceModel.v1;
-using AlneDex.Services.Community.Contracts;
-using AlneDex.Services.Marketplace.Contracts;
 using AlneDex.Services.Marketplace.Contracts.Tendering;
 using System;
 using System.Collections.Generic;
 using ExternalIntegration.InterfaceModule;
-using Fenlalio.CommonLibrary.Common;
-using AlneDex.ReferenceData.Entities;
 
 namespace ExternalIntegration.ModelConverter.v1
 {

@@ -1,8 +1,5 @@
 using ExternalIntegration.InterfaceModel.v1;
 using ExternalIntegration.InterfaceModule;
-using AlneDex.Archive.Client;
-using AlneDex.CategorizationSystem.MetaModel.Common;
-using AlneDex.ReferenceData.Entities.Client;
 using AlneDex.Services.Marketplace.Contracts.ExternalIntegration;
 using AlneDex.Services.Marketplace.Contracts.Tendering;
 using System.Collections.Generic;

@@ -2,26 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ExternalIntegration.InterfaceModel.v1;
-using Vortal.CommonLibrary.Services.Contracts.Communications;
 using ExternalIntegration.InterfaceModule;
-using NextWay.ReferenceData.Entities.ReplyAnalysisStatus.Client;
-using NextWay.CategorizationSystem.MetaModel;
-using NextWay.CategorizationSystem.MetaModel.Member;
-using NextWay.CategorizationSystem.MetaModel.Client;
 using NextWay.Services.Marketplace.Contracts.Tendering;
-using Vortal.CommonLibrary.Common;
-using NextWay.ReferenceData.Entities.WebTenderType.Client;
-using NextWay.ReferenceData.Entities.TenderType.Client;
-using NextWay.Services.Marketplace.Contracts.Reporting;
-using NextWay.Services.Marketplace.Contracts.Community;
-using Vortal.ReferenceData.Entities.CompanyEntityCustomFieldChild.Common;
-using NextWay.Services.Community.Contracts.CompanyData;
-using Vortal.ReferenceData.Entities.Reply.Client;
-using Vortal.ReferenceData.Entities.Tender.Common;
-using NextWay.ReferenceData.Entities.TenderStage.Client;
-using Vortal.CommonLibrary.Services.Contracts.Search;
-using NextWay.Services.Community.Contracts.SentEmail;
-using NextWay.Services.Marketplace.Contracts.SingleSignOn;
+using AlneDex.Services.Marketplace.Contracts.Tendering;
 
 namespace ExternalIntegration.ModelConverter.v1
 {

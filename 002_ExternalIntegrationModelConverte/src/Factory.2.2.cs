@@ -14,7 +14,7 @@ namespace ExternalIntegration.ModelConverter.v1
         {
             if (rapUniqueIdentifier != null)
             {
-                using (var client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
+                using (var client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
                 {
                     // The request property is spelled ReplyAnalyisUniqueIdentifier; that is the
                     // contract's own name and must be kept as it stands.
@@ -39,7 +39,7 @@ namespace ExternalIntegration.ModelConverter.v1
         {
             if (requestUniqueIdentifier != null)
             {
-                using (var client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
+                using (var client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
                 {
                     var messageResponse = client.GetReplyAnalysisModelListByRequestUniqueIdentifier(new NextWay.Services.Marketplace.Contracts.Tendering.GetReplyAnalysisModelListByRequestUniqueIdentifierRequestMessage(Utils.NewRequestMessageInfo(userCode, companyCode))
                     {
@@ -62,7 +62,7 @@ namespace ExternalIntegration.ModelConverter.v1
         /// </summary>
         public List<ReplyAnalysisModel> GetReplyAnalysisModelListByLotIdentifier(string ppi, string requestUniqueIdentifier, string LotIdentifier)
         {
-            using (var client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
+            using (var client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.ContractsServices, this.marketplaceLocation)))
             {
                 var messageResponse = client.GetReplyAnalysisModelListByLotIdentifier(new NextWay.Services.Marketplace.Contracts.Tendering.GetReplyAnalysisModelListByLotIdentifierRequestMessage(Utils.NewRequestMessageInfo(userCode, companyCode))
                 {

@@ -1,7 +1,6 @@
 using ExternalIntegration.InterfaceModel.v1;
 using ExternalIntegration.InterfaceModule;
 using AlneDex.Services.Marketplace.Contracts.Tendering;
-using AlneDex.Services.Marketplace.Contracts.Tendering.Generated;
 using System.Collections.Generic;
 namespace ExternalIntegration.ModelConverter.v1
 {

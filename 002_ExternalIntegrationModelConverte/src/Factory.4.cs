@@ -4,31 +4,18 @@ using System.Linq;
 using System.Security.Cryptography;
 using ExternalIntegration.InterfaceModel.v1;
 using ExternalIntegration.InterfaceModule;
-using NextWay.Services.Community.Contracts.Administration;
 using NextWay.Services.Community.Contracts.Common;
 using NextWay.Services.Community.Contracts.Tendering;
-using NextWay.Services.Community.Contracts.Administration.Generated;
-using NextWay.Services.Community.Contracts.Common.Generated;
-using NextWay.Services.Community.Contracts.Tendering.Generated;
-using NextWay.Services.Community.Contracts;
 using NextWay.Services.Community.Contracts.Companies;
-using NextWay.Services.Community.Contracts.Companies.Generated;
 using Fenlalio.CommonLibrary.Services.Contracts.Documents;
-using Fenlalio.CommonLibrary.Services.Contracts.Documents.Generated;
 using Fenlalio.ReferenceData.Entities.Core;
-using NextWay.Archive.Client.Entities;
-using NextWay.Archive.Client.Entities.Request;
-using NextWay.CategorizationSystem.MetaModel.Data;
 using NextWay.ReferenceData.Entities.Client.Helpers;
 using NextWay.Services.Marketplace.Contracts.Tendering;
-using NextWay.Services.Marketplace.Contracts.Tendering.Generated;
-using NextWay.Services.Marketplace.Contracts;
-using NextWay.Services.Marketplace.Contracts.Users;
+using AlneDex.Services.Community.Contracts.Companies;
+using AlneDex.Services.Community.Contracts.Common;
 using ContactModel = ExternalIntegration.InterfaceModel.v1.ContactModel;
 using DocumentModel = ExternalIntegration.InterfaceModel.v1.DocumentModel;
 using ContractNoticeModel = ExternalIntegration.InterfaceModel.v1.ContractNoticeModel;
-using CommunityTenderingServiceClient = NextWay.Services.Community.Contracts.Tendering.TenderingServiceClient;
-using MarketplaceTenderingServiceClient = NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient;
 using GetContractNoticeModelByRequestUniqueIdentifierRequestMessage = NextWay.Services.Community.Contracts.Tendering.GetContractNoticeModelByRequestUniqueIdentifierRequestMessage;
 using GetContractNoticeModelByRequestUniqueIdentifierResponseMessage = NextWay.Services.Community.Contracts.Tendering.GetContractNoticeModelByRequestUniqueIdentifierResponseMessage;
 using GetContractNoticeModelByRequestUniqueIdentifierQueryResultSetDataContract = NextWay.Services.Community.Contracts.Tendering.GetContractNoticeModelByRequestUniqueIdentifierQueryResultSetDataContract;
@@ -39,6 +26,8 @@ using GetRequestContractDocumentsByRequestIDResponseMessage = NextWay.Services.M
 using GetRequestContractDocumentsByRequestIDQueryResultSetDataContract = NextWay.Services.Marketplace.Contracts.Tendering.GetRequestContractDocumentsByRequestIDQueryResultSetDataContract;
 using GetRequestPublicContractDocumentsDocumentModelRequestMessage = NextWay.Services.Marketplace.Contracts.Tendering.GetRequestPublicContractDocumentsDocumentModelRequestMessage;
 using GetRequestPublicContractDocumentsDocumentModelResponseMessage = NextWay.Services.Marketplace.Contracts.Tendering.GetRequestPublicContractDocumentsDocumentModelResponseMessage;
+using CommunityTenderingServiceClient = AlneDex.Services.Community.Contracts.Tendering.TenderingServiceClient;
+using MarketplaceTenderingServiceClient = AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient;
 
 namespace ExternalIntegration.ModelConverter.v1
 {

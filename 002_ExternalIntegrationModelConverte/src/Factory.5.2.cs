@@ -1,16 +1,5 @@
 using System;
-using NextWay.CategorizationSystem.MetaModel.SystemSettings;
-using NextWay.CommonBusiness.Services.Contracts;
-using NextWay.Services.Community.Contracts;
-using Fenlalio.CommonLibrary.Common;
-using Fenlalio.CommonLibrary.Services.Contracts.Reporting;
-using Fenlalio.ReferenceData.Entities.Ids;
 using System.Linq.Expressions;
-using NextWay.Archive.Client;
-using NextWay.Services.Marketplace.Contracts.Tendering;
-using NextWay.ReferenceData.Entities.Client;
-using NextWay.ReferenceData.Entities.Ids;
-using NextWay.CategorizationSystem.MetaModel.Categorization;
 using ExternalIntegration.InterfaceModel.v1;
 
 namespace ExternalIntegration.ModelConverter.v1

@@ -1,14 +1,14 @@
 using ExternalIntegration.InterfaceModel.v1;
 using ExternalIntegration.InterfaceModule;
 using NextWay.Archive.Client;
-using NextWay.Services.Archive;
-using NextWay.Services.Marketplace.Contracts;
 using NextWay.Services.Marketplace.Contracts.Tendering;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Vortal.CommonLibrary.Services.Contracts;
 using Vortal.CommonLibrary.Services.Contracts.Documents;
+using AlneDex.Archive.Client;
+using Fenlalio.CommonLibrary.Services.Contracts.Documents;
+using AlneDex.Services.Marketplace.Contracts.Tendering;
 
 namespace ExternalIntegration.ModelConverter.v1
 {
@@ -158,16 +158,16 @@ namespace ExternalIntegration.ModelConverter.v1
 
             // This client uses the default endpoint configuration, not the marketplaceLocation
             // lookup the other service calls use.
-            using (NextWay.Services.Community.Contracts.Companies.CompaniesServiceClient companyService = new NextWay.Services.Community.Contracts.Companies.CompaniesServiceClient())
+            using (AlneDex.Services.Community.Contracts.Companies.CompaniesServiceClient companyService = new AlneDex.Services.Community.Contracts.Companies.CompaniesServiceClient())
             {
                 // The lookup runs as the system user under the given companyCode parameter, not
                 // under this instance's userCode and companyCode.
                 var response = companyService.SkinGetByCompanyCode(new NextWay.Services.Community.Contracts.Companies.SkinGetByCompanyCodeRequestMessage(
-                    new Vortal.CommonLibrary.SOA.RequestMessageInfo()
+                    new Fenlalio.CommonLibrary.SOA.RequestMessageInfo()
                     {
-                        ApplicationName = Vortal.CommonLibrary.Common.CommonSettings.ApplicationName,
+                        ApplicationName = Fenlalio.CommonLibrary.Common.CommonSettings.ApplicationName,
                         CompanyCode = companyCode,
-                        UserCode = Vortal.CommonLibrary.Common.CommonSettings.SystemUserCode,
+                        UserCode = Fenlalio.CommonLibrary.Common.CommonSettings.SystemUserCode,
                     })
                 {
                     QueryParameters = new NextWay.Services.Community.Contracts.Companies.SkinGetByCompanyCodeQueryParametersDataContract()

@@ -37,7 +37,7 @@ namespace ExternalIntegration.ModelConverter.v1
         /// </summary>
         public List<InterfaceModel.v1.EvaluationConfigItemModel> GetEvaluationConfigItemModelList(long evaluationConfigPhaseId)
         {
-            using (NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModule.InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModule.InterfaceModuleHelper.EndpointEnum.TenderingServiceClient, marketplaceLocation)))
+            using (AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModule.InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModule.InterfaceModuleHelper.EndpointEnum.TenderingServiceClient, marketplaceLocation)))
             {
 
                 // User and company codes are passed with every request, so the reply depends on
@@ -95,7 +95,7 @@ namespace ExternalIntegration.ModelConverter.v1
             {
 
 
-                using (NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModule.InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModule.InterfaceModuleHelper.EndpointEnum.TenderingServiceClient, marketplaceLocation)))
+                using (AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModule.InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModule.InterfaceModuleHelper.EndpointEnum.TenderingServiceClient, marketplaceLocation)))
                 {
                     NextWay.Services.Marketplace.Contracts.Tendering.GetEvaluationConfigModelByRequestIdRequestMessage requestMessage = new NextWay.Services.Marketplace.Contracts.Tendering.GetEvaluationConfigModelByRequestIdRequestMessage(Utils.NewRequestMessageInfo(userCode, companyCode))
                     {
@@ -179,7 +179,7 @@ namespace ExternalIntegration.ModelConverter.v1
         /// </summary>
         public List<InterfaceModel.v1.EvaluationConfigPhaseModel> GetEvaluationConfigPhaseModelList(long evaluationConfigId)
         {
-            using (NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient client = new NextWay.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModule.InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModule.InterfaceModuleHelper.EndpointEnum.TenderingServiceClient, marketplaceLocation)))
+            using (AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient client = new AlneDex.Services.Marketplace.Contracts.Tendering.TenderingServiceClient(InterfaceModule.InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModule.InterfaceModuleHelper.EndpointEnum.TenderingServiceClient, marketplaceLocation)))
             {
 
                 NextWay.Services.Marketplace.Contracts.Tendering.GetEvaluationConfigPhaseModelListByEvaluationConfigIdRequestMessage requestMessage = new NextWay.Services.Marketplace.Contracts.Tendering.GetEvaluationConfigPhaseModelListByEvaluationConfigIdRequestMessage(Utils.NewRequestMessageInfo(userCode, companyCode))

@@ -2,8 +2,6 @@ namespace ExternalIntegration.ModelConverter.v1
 {
     using ExternalIntegration.InterfaceModel.v1;
     using ExternalIntegration.InterfaceModule; 
-    using AlneDex.Archive.Client.Contracts;
-    using AlneDex.CommonBusiness.Services.Contracts;
     using AlneDex.Services.Community.Contracts.Common; 
     using AlneDex.Services.Marketplace.Contracts.Tendering; 
     using AlneDex.Services.Marketplace.Contracts.TenderingSupport; 

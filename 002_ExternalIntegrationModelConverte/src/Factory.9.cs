@@ -2,8 +2,9 @@ namespace ExternalIntegration.ModelConverter.v1
 {
 	using ExternalIntegration.InterfaceModel.v1;
     using NextWay.Services.Marketplace.Contracts.Tendering;
-	using Vortal.CommonLibrary.SOA;
 	using System.Collections.Generic;
+	using Fenlalio.CommonLibrary.SOA;
+	using AlneDex.Services.Marketplace.Contracts.Tendering;
 
 	public partial class Factory : IFactory
 	{

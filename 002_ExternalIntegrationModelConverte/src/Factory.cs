@@ -1,24 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Fenlalio.CommonLibrary.Services.Contracts.Common;
-using Fenlalio.CommonLibrary.Services.Contracts.Metadata;
 using Fenlalio.CommonLibrary.SOA;
-using AlneDex.CategorizationSystem.MetaModel;
-using AlneDex.Services.Community.Contracts.BusinessRelations;
-using AlneDex.Services.Marketplace.Contracts.Catalogue;
-using AlneDex.Services.Marketplace.Contracts.Dossier;
-using AlneDex.Services.Marketplace.Contracts.Marketplace;
 using AlneDex.Services.Marketplace.Contracts.Tendering;
 using AlneDex.Services.Marketplace.Contracts.Workflow;
-using AlneDex.CommonBusiness.Services.Contracts.RuntimeData.Organization;
 using ExternalIntegration.InterfaceModule;
 using ExternalIntegration.InterfaceModel.v1;
 using static ExternalIntegration.InterfaceModel.v1.CommonEnums;
-using Fenlalio.ReferenceData.Entities.Common;
-using AlneDex.ReferenceData.Entities.Client.Marketplace;
-using AlneDex.Archive.Client;
-using Fenlalio.CommonLibrary.Common;
 using static ExternalIntegration.InterfaceModule.InterfaceModuleHelper;
 
 namespace ExternalIntegration.ModelConverter.v1

@@ -1,40 +1,15 @@
 using System.Collections.Generic;
 using System.Net.Mail;
 
-using Vortal.CommonLibrary.Caching;
-using Vortal.CommonLibrary.Collections;
-using Vortal.CommonLibrary.Common;
-using Vortal.CommonLibrary.Services.Contracts;
-using Vortal.ReferenceData.Entities.Core;
 
-using NextWay.Archive.Client;
-using NextWay.Archive.Client.Helpers;
-using NextWay.Archive.CommonArchive.Entities;
-using NextWay.Archive.Services.Contracts;
-using NextWay.CategorizationSystem.MetaModel;
-using NextWay.CommonBusiness.Services.Contracts;
-using NextWay.CommonBusiness.Services.Contracts.Procurement.Login;
-using NextWay.ReferenceData.Entities.Client.Helpers;
-using NextWay.Services.Community.Contracts;
-using NextWay.Services.Community.Contracts.Entities;
 using NextWay.Services.Marketplace.Contracts.Tendering;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities;
-using NextWay.Services.Marketplace.Contracts.Entities.Tendering;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.Award;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.Contract;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.QualificationItem;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.RequestForInformation;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.RequestForInformationReply;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.RequestForQuotation;
-using NextWay.Services.Marketplace.Contracts.Tendering.Entities.RequestForQuotationReply;
-using Request = NextWay.Services.Marketplace.Contracts.Tendering.Entities.Request.Request;
-using Commission = NextWay.Services.Marketplace.Contracts.Tendering.Entities.Commission.Commission;
-using NextWay.CommonBusiness.Entities.User;
-using Vortal.CommonLibrary.Security;
 
 using ExternalIntegration.InterfaceModel.v1;
 using ExternalIntegration.InterfaceModule;
-using Vortal.CommonLibrary.Modules.Settings;
+using Fenlalio.ReferenceData.Entities.Core;
+using Fenlalio.CommonLibrary.Collections;
+using AlneDex.ReferenceData.Entities.Client.Helpers;
+using AlneDex.Services.Marketplace.Contracts.Tendering;
 
 
 namespace ExternalIntegration.ModelConverter.v1

@@ -287,7 +287,38 @@ namespace ExternalIntegration.InterfaceModule
             MarketplaceWorkFlow,
 
             // Other names of the endpoints above, as their callers name them.
-            PlatformExternalItemIntegrationErrors = CommonLibraryCommunications
+            PlatformExternalItemIntegrationErrors = CommonLibraryCommunications,
+            Common = CommunityCommon,
+            CommonService = CommunityCommon,
+            CommonServiceClient = CommunityCommon,
+            Community = CommunityCompany,
+            CommunityCompanyService = CommunityCompany,
+            CommunityTenderService = CommunityTendering,
+            TenderingMarketplaceCommunity = CommunityTendering,
+            MARKETPLACE_OPERATIONS = MarketplaceOperations,
+            MARKETPLACE_PROCEDUREPROFILE = MarketplaceProcedureProfile,
+            References = MarketplaceReferences,
+            ReferencesService = MarketplaceReferences,
+            ContractsServices = MarketplaceTendering,
+            LongSync = MarketplaceTendering,
+            MARKETPLACE_TENDERING = MarketplaceTendering,
+            Marketplace = MarketplaceTendering,
+            MarketplaceServicesEndpoint = MarketplaceTendering,
+            MarketplaceTenderService = MarketplaceTendering,
+            NWExternalIntegrationServiceNoMTOM = MarketplaceTendering,
+            Tendering = MarketplaceTendering,
+            TenderingMarketplace = MarketplaceTendering,
+            TenderingService = MarketplaceTendering,
+            TenderingServiceClient = MarketplaceTendering,
+            TenderingServiceEndpoint = MarketplaceTendering,
+            TenderingServicesEndpoint = MarketplaceTendering,
+            TenderingSupportServiceClient = MarketplaceTenderingSupport,
+            CommonBusiness = CommonBusinessCategories,
+            DocumentsService = CommonLibraryDocuments,
+            EauctionsMarketplace = MarketplaceEauctions,
+            ExternalIntegrationMarketplace = MarketplaceExternalIntegration,
+            ExternalIntegrationService = MarketplaceExternalIntegration,
+            WorkflowServicesEndpoint = MarketplaceWorkFlow
         }
 
         #endregion

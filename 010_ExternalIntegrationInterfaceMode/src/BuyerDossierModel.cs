@@ -519,6 +519,9 @@ namespace ExternalIntegration.InterfaceModel.v1
             Standard,
             Urgent,
             Emergency,
+            NotPriority,
+            Priority,
+            HighPriority,
         }
 
         /// <summary>
@@ -529,7 +532,10 @@ namespace ExternalIntegration.InterfaceModel.v1
         {
             National,
             International,
-            Regional = 20
+            Regional = 20,
+            Unknown,
+            Class1Directive,
+            Class4Directive,
         }
 
         /// <summary>
@@ -543,6 +549,11 @@ namespace ExternalIntegration.InterfaceModel.v1
             Months,
             WeekDays,
             Years,
+            Unknown,
+            Convention,
+            StandardContractOption,
+            SHRO,
+            CompleteCycle,
         }
 
         public enum DossierPriorInformationEnum
@@ -553,6 +564,8 @@ namespace ExternalIntegration.InterfaceModel.v1
         {
             Standard,
             PIN,
+            Unknown,
+            TED,
         }
 
         /// <summary>
@@ -572,6 +585,16 @@ namespace ExternalIntegration.InterfaceModel.v1
             PriorInformation,
             ReducingTimeLimitsForReceiptOfTenders,
             PeriodicIndicativeNotice,
+            Unknown,
+            Contract,
+            Framework,
+            Supply,
+            Delivery,
+            Service,
+            Works,
+            Donation,
+            NegativeCountertrade,
+            Concessionarire,
         }
     }
 }

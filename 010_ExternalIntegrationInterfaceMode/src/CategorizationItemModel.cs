@@ -200,6 +200,8 @@ namespace ExternalIntegration.InterfaceModel.v1
         {
             Simple,
             Complex,
+            Class,
+            Relation,
         }
     }
 }

@@ -38,7 +38,9 @@ namespace ExternalIntegration.InterfaceModel.v1
         public enum EvaluationConfigDefinitionTypeEnum
         {
             LowestPrice = 0,
-            MostEconomicallyAdvantageousTender = 1
+            MostEconomicallyAdvantageousTender = 1,
+            Request,
+            Amendment,
         }
     }
 }

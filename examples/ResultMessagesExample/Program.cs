@@ -34,7 +34,7 @@ static class Program
         BusinessTransaction.CurrentContext = new BusinessTransaction("U1", "C1");
         ServiceAnswers.Register<CUDPlatformExternalItemIntegrationErrorsRequestMessage, object>(request =>
         {
-            foreach (var entry in request.EntitiesToCreate)
+            foreach (var entry in request.EntitiesToCreate.Items)
             {
                 Console.WriteLine("item {0}: {1} \"{2}\"", entry.PlatformExternalItemId, entry.ErrorSentenceCode, entry.ErrorMessage);
             }

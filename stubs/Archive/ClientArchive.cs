@@ -4,7 +4,9 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.IO.Compression;
 using System.Security.Cryptography;
+using NextWay.Archive.Client;
 
 namespace AlneDex.Archive.Client
 {
@@ -72,8 +74,72 @@ namespace AlneDex.Archive.Client
 
         public byte[] RetrieveFileData(string fileHashName, string[] owners, string[] ownerTypes)
         {
+            return RetrieveFileDataWithoutValidation(fileHashName);
+        }
+
+        public byte[] RetrieveFileDataWithoutValidation(string fileHashName)
+        {
             string path = ArchivePath(fileHashName);
             return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
+
+        /// <summary>
+        /// Copies the archived file into the repository folder; false when the archive has none.
+        /// </summary>
+        public bool RetrieveFile(string fileId, string[] owners, string[] ownerTypes, bool overwrite)
+        {
+            string source = ArchivePath(fileId);
+            if (!File.Exists(source))
+            {
+                return false;
+            }
+
+            Directory.CreateDirectory(repository);
+            File.Copy(source, Path.Combine(repository, fileId), overwrite);
+            return true;
+        }
+
+        /// <summary>
+        /// Zips the archived files, each under its original name, into a temporary file of the
+        /// archive, and returns that file's id (read back with RetrieveTempFileData).
+        /// </summary>
+        public string RetrieveZIPFileID(FileToZIPInfo[] files, string zipFileName, string userCode, string companyCode)
+        {
+            string zipId = Guid.NewGuid().ToString("N") + "/" + zipFileName;
+            string zipPath = ArchivePath(zipId, TempLocation);
+            Directory.CreateDirectory(Path.GetDirectoryName(zipPath));
+            using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
+            {
+                foreach (FileToZIPInfo file in files)
+                {
+                    zip.CreateEntryFromFile(ArchivePath(file.FileHash, file.KeyLocation), file.OriginalName);
+                }
+            }
+
+            return zipId;
+        }
+
+        public byte[] RetrieveTempFileData(string fileHashName, string userCode, string companyCode)
+        {
+            string path = ArchivePath(fileHashName, TempLocation);
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
+        }
+
+        private const string TempLocation = "temp";
+    }
+}
+
+namespace NextWay.Archive.Client
+{
+    /// <summary>
+    /// One archived file to put in a zip: its hash name, key location and the name it gets there.
+    /// </summary>
+    public class FileToZIPInfo
+    {
+        public string FileHash { get; set; }
+
+        public string KeyLocation { get; set; }
+
+        public string OriginalName { get; set; }
     }
 }
