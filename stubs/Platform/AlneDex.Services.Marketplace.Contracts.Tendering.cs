@@ -1037,131 +1037,9 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
         public CustomListDataContract<GetRequestDateModelByRequestUniqueIdentifierQueryResultSetDataContract> QueryResult { get; set; }
     }
 
-    public class GetRequestExternalIntegrationDataByAmendmentUniqueIndentifierQueryResultSetDataContract
+    public class GetRequestExternalIntegrationDataByAmendmentUniqueIndentifierQueryResultSetDataContract : RequestExternalIntegrationDataQueryResultSetDataContract
     {
-        public bool? AcceptElectronicInvoicing { get; set; }
-
-        public bool AwardedByCentralPurchasingBody { get; set; }
-
-        public string BodyResponsibleEmailAddress { get; set; }
-
-        public string BodyResponsibleFaxNumber { get; set; }
-
-        public string BodyResponsibleForProcedureNameMediation { get; set; }
-
-        public string BodyResponsibleInternetAddressUrl { get; set; }
-
-        public string BodyResponsibleLocation { get; set; }
-
-        public string BodyResponsiblePhoneNumber { get; set; }
-
-        public string ContractPerformanceConditions { get; set; }
-
-        public string CriteriaEvaluation { get; set; }
-
-        public string DescriptionRenewal { get; set; }
-
-        public bool EconomicAndFinancialSelectionCriteria { get; set; }
-
-        public string EconomicAndFinancialSelectionCriteriaDescription { get; set; }
-
-        public int? Employees { get; set; }
-
-        public int? EnvisagedMaximumNumber { get; set; }
-
-        public int? EnvisagedMinimumNumber { get; set; }
-
-        public int? EnvisagedNumberOfOperators { get; set; }
-
-        public string EstimatedTimingNoticesPublished { get; set; }
-
-        public bool ExecutionReservedToProfession { get; set; }
-
-        public long Id { get; set; }
-
-        public bool? IndicateProfessionalQualificationsOfStaff { get; set; }
-
-        public bool? IsRecurrentProcurement { get; set; }
-
-        public bool JointProcurement { get; set; }
-
-        public string MinimumLevelOfEconomic { get; set; }
-
-        public string MinimumLevelStandartRequired { get; set; }
-
-        public string NationalProcurementLaw { get; set; }
-
-        public string NoticeNumberOJ { get; set; }
-
-        public string ObjectiveCriteriaForCandidates { get; set; }
-
-        public int? OperatingYears { get; set; }
-
-        public bool? OptionsAvailable { get; set; }
-
-        public string OptionsDescription { get; set; }
-
         public int? OtherFunds { get; set; }
-
-        public string PersonalSituation { get; set; }
-
-        public string PrecideDeadLineForReview { get; set; }
-
-        public string PriceRevisionFormula { get; set; }
-
-        public bool? ProcurementRelatedToProject { get; set; }
-
-        public string ProjectIdentification { get; set; }
-
-        public bool RecourseToStagedProcedure { get; set; }
-
-        public string ReferenceToRelevantLaw { get; set; }
-
-        public bool ReservedToSocialIntegration { get; set; }
-
-        public bool RestrictedFrameworkOfShelteredProgrammes { get; set; }
-
-        public string ReviewBodyEmailAddress { get; set; }
-
-        public string ReviewBodyFaxNumber { get; set; }
-
-        public string ReviewBodyInternetAddressUrl { get; set; }
-
-        public string ReviewBodyLocation { get; set; }
-
-        public string ReviewBodyName { get; set; }
-
-        public string ReviewBodyPhoneNumber { get; set; }
-
-        public bool RightToAwardWithoutNegotiations { get; set; }
-
-        public string SelectionCriteriaDescription { get; set; }
-
-        public bool SelectionCriteriaInProcurement { get; set; }
-
-        public string ServiceInformationReviewEmailAddress { get; set; }
-
-        public string ServiceInformationReviewFaxNumber { get; set; }
-
-        public string ServiceInformationReviewInternetAddressUrl { get; set; }
-
-        public string ServiceInformationReviewLocation { get; set; }
-
-        public string ServiceInformationReviewName { get; set; }
-
-        public string ServiceInformationReviewPhoneNumber { get; set; }
-
-        public string SolvencyRequired { get; set; }
-
-        public bool? SubjectToRenewal { get; set; }
-
-        public string SuitableToPersueConditionDescription { get; set; }
-
-        public bool? TendersInCatalog { get; set; }
-
-        public bool? UseElectronicOrdering { get; set; }
-
-        public bool? UseEletronicPayment { get; set; }
     }
 
     public class GetRequestExternalIntegrationDataByAmendmentUniqueIndentifierRequestMessage
@@ -1178,131 +1056,9 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
         public GetRequestExternalIntegrationDataByAmendmentUniqueIndentifierQueryResultSetDataContract QueryResult { get; set; }
     }
 
-    public class GetRequestExternalIntegrationDataByAwardUniqueIdentifierQueryResultSetDataContract
+    public class GetRequestExternalIntegrationDataByAwardUniqueIdentifierQueryResultSetDataContract : RequestExternalIntegrationDataQueryResultSetDataContract
     {
-        public bool? AcceptElectronicInvoicing { get; set; }
-
-        public bool AwardedByCentralPurchasingBody { get; set; }
-
-        public string BodyResponsibleEmailAddress { get; set; }
-
-        public string BodyResponsibleFaxNumber { get; set; }
-
-        public string BodyResponsibleForProcedureNameMediation { get; set; }
-
-        public string BodyResponsibleInternetAddressUrl { get; set; }
-
-        public string BodyResponsibleLocation { get; set; }
-
-        public string BodyResponsiblePhoneNumber { get; set; }
-
-        public string ContractPerformanceConditions { get; set; }
-
-        public string CriteriaEvaluation { get; set; }
-
-        public string DescriptionRenewal { get; set; }
-
-        public bool EconomicAndFinancialSelectionCriteria { get; set; }
-
-        public string EconomicAndFinancialSelectionCriteriaDescription { get; set; }
-
-        public int? Employees { get; set; }
-
-        public int? EnvisagedMaximumNumber { get; set; }
-
-        public int? EnvisagedMinimumNumber { get; set; }
-
-        public int? EnvisagedNumberOfOperators { get; set; }
-
-        public string EstimatedTimingNoticesPublished { get; set; }
-
-        public bool ExecutionReservedToProfession { get; set; }
-
-        public long Id { get; set; }
-
-        public bool? IndicateProfessionalQualificationsOfStaff { get; set; }
-
-        public bool? IsRecurrentProcurement { get; set; }
-
-        public bool JointProcurement { get; set; }
-
-        public string MinimumLevelOfEconomic { get; set; }
-
-        public string MinimumLevelStandartRequired { get; set; }
-
-        public string NationalProcurementLaw { get; set; }
-
-        public string NoticeNumberOJ { get; set; }
-
-        public string ObjectiveCriteriaForCandidates { get; set; }
-
-        public int? OperatingYears { get; set; }
-
-        public bool? OptionsAvailable { get; set; }
-
-        public string OptionsDescription { get; set; }
-
         public int? OtherFunds { get; set; }
-
-        public string PersonalSituation { get; set; }
-
-        public string PrecideDeadLineForReview { get; set; }
-
-        public string PriceRevisionFormula { get; set; }
-
-        public bool? ProcurementRelatedToProject { get; set; }
-
-        public string ProjectIdentification { get; set; }
-
-        public bool RecourseToStagedProcedure { get; set; }
-
-        public string ReferenceToRelevantLaw { get; set; }
-
-        public bool ReservedToSocialIntegration { get; set; }
-
-        public bool RestrictedFrameworkOfShelteredProgrammes { get; set; }
-
-        public string ReviewBodyEmailAddress { get; set; }
-
-        public string ReviewBodyFaxNumber { get; set; }
-
-        public string ReviewBodyInternetAddressUrl { get; set; }
-
-        public string ReviewBodyLocation { get; set; }
-
-        public string ReviewBodyName { get; set; }
-
-        public string ReviewBodyPhoneNumber { get; set; }
-
-        public bool RightToAwardWithoutNegotiations { get; set; }
-
-        public string SelectionCriteriaDescription { get; set; }
-
-        public bool SelectionCriteriaInProcurement { get; set; }
-
-        public string ServiceInformationReviewEmailAddress { get; set; }
-
-        public string ServiceInformationReviewFaxNumber { get; set; }
-
-        public string ServiceInformationReviewInternetAddressUrl { get; set; }
-
-        public string ServiceInformationReviewLocation { get; set; }
-
-        public string ServiceInformationReviewName { get; set; }
-
-        public string ServiceInformationReviewPhoneNumber { get; set; }
-
-        public string SolvencyRequired { get; set; }
-
-        public bool? SubjectToRenewal { get; set; }
-
-        public string SuitableToPersueConditionDescription { get; set; }
-
-        public bool? TendersInCatalog { get; set; }
-
-        public bool? UseElectronicOrdering { get; set; }
-
-        public bool? UseEletronicPayment { get; set; }
     }
 
     public class GetRequestExternalIntegrationDataByAwardUniqueIdentifierRequestMessage
@@ -1592,6 +1348,49 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
         Concessionarire
     }
 
+    public class ProcurementContractModelQueryResultSetDataContract
+    {
+        public DateTime? ApprovalDate { get; set; }
+
+        public string AwardUniqueIdentifier { get; set; }
+
+        public DateTime? ContractEndDate { get; set; }
+
+        public DateTime? ContractStartDate { get; set; }
+
+        public decimal? ContractValue { get; set; }
+
+        public decimal? ContractValueVAT { get; set; }
+
+        public string Description { get; set; }
+
+        public bool? ExternalFormalizationJOUEPublication { get; set; }
+
+        public bool? ExternalFormalizationNationalPublication { get; set; }
+
+        public bool? ExternalFormalizationPublication { get; set; }
+
+        public bool? ExternalJOUEPublication { get; set; }
+
+        public bool? ExternalNationalPublication { get; set; }
+
+        public bool? ExternalPublication { get; set; }
+
+        public long Id { get; set; }
+
+        public string Reference { get; set; }
+
+        public string ReplyAnalysisUniqueIdentifier { get; set; }
+
+        public string RequestUniqueIdentifier { get; set; }
+
+        public DateTime? SendToSupplierDate { get; set; }
+
+        public long? SupplierId { get; set; }
+
+        public string UniqueIdentifier { get; set; }
+    }
+
     public class ReplyAnalysisDataContract
     {
         public string CompanyCode { get; set; }
@@ -1605,6 +1404,131 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
         public decimal? TotalValue { get; set; }
 
         public string UniqueIdentifier { get; set; }
+    }
+
+    public class RequestExternalIntegrationDataQueryResultSetDataContract
+    {
+        public bool? AcceptElectronicInvoicing { get; set; }
+
+        public bool AwardedByCentralPurchasingBody { get; set; }
+
+        public string BodyResponsibleEmailAddress { get; set; }
+
+        public string BodyResponsibleFaxNumber { get; set; }
+
+        public string BodyResponsibleForProcedureNameMediation { get; set; }
+
+        public string BodyResponsibleInternetAddressUrl { get; set; }
+
+        public string BodyResponsibleLocation { get; set; }
+
+        public string BodyResponsiblePhoneNumber { get; set; }
+
+        public string ContractPerformanceConditions { get; set; }
+
+        public string CriteriaEvaluation { get; set; }
+
+        public string DescriptionRenewal { get; set; }
+
+        public bool EconomicAndFinancialSelectionCriteria { get; set; }
+
+        public string EconomicAndFinancialSelectionCriteriaDescription { get; set; }
+
+        public int? Employees { get; set; }
+
+        public int? EnvisagedMaximumNumber { get; set; }
+
+        public int? EnvisagedMinimumNumber { get; set; }
+
+        public int? EnvisagedNumberOfOperators { get; set; }
+
+        public string EstimatedTimingNoticesPublished { get; set; }
+
+        public bool ExecutionReservedToProfession { get; set; }
+
+        public long Id { get; set; }
+
+        public bool? IndicateProfessionalQualificationsOfStaff { get; set; }
+
+        public bool? IsRecurrentProcurement { get; set; }
+
+        public bool JointProcurement { get; set; }
+
+        public string MinimumLevelOfEconomic { get; set; }
+
+        public string MinimumLevelStandartRequired { get; set; }
+
+        public string NationalProcurementLaw { get; set; }
+
+        public string NoticeNumberOJ { get; set; }
+
+        public string ObjectiveCriteriaForCandidates { get; set; }
+
+        public int? OperatingYears { get; set; }
+
+        public bool? OptionsAvailable { get; set; }
+
+        public string OptionsDescription { get; set; }
+
+        public string PersonalSituation { get; set; }
+
+        public string PrecideDeadLineForReview { get; set; }
+
+        public string PriceRevisionFormula { get; set; }
+
+        public bool? ProcurementRelatedToProject { get; set; }
+
+        public string ProjectIdentification { get; set; }
+
+        public bool RecourseToStagedProcedure { get; set; }
+
+        public string ReferenceToRelevantLaw { get; set; }
+
+        public bool ReservedToSocialIntegration { get; set; }
+
+        public bool RestrictedFrameworkOfShelteredProgrammes { get; set; }
+
+        public string ReviewBodyEmailAddress { get; set; }
+
+        public string ReviewBodyFaxNumber { get; set; }
+
+        public string ReviewBodyInternetAddressUrl { get; set; }
+
+        public string ReviewBodyLocation { get; set; }
+
+        public string ReviewBodyName { get; set; }
+
+        public string ReviewBodyPhoneNumber { get; set; }
+
+        public bool RightToAwardWithoutNegotiations { get; set; }
+
+        public string SelectionCriteriaDescription { get; set; }
+
+        public bool SelectionCriteriaInProcurement { get; set; }
+
+        public string ServiceInformationReviewEmailAddress { get; set; }
+
+        public string ServiceInformationReviewFaxNumber { get; set; }
+
+        public string ServiceInformationReviewInternetAddressUrl { get; set; }
+
+        public string ServiceInformationReviewLocation { get; set; }
+
+        public string ServiceInformationReviewName { get; set; }
+
+        public string ServiceInformationReviewPhoneNumber { get; set; }
+
+        public string SolvencyRequired { get; set; }
+
+        public bool? SubjectToRenewal { get; set; }
+
+        public string SuitableToPersueConditionDescription { get; set; }
+
+        public bool? TendersInCatalog { get; set; }
+
+        public bool? UseElectronicOrdering { get; set; }
+
+        public bool? UseEletronicPayment { get; set; }
     }
 
     public class RequestRepliesQualifiedOrToQualifyQueryParametersDataContract

@@ -1,6 +1,5 @@
 // Stands in for the platform's data contracts of NextWay.Services.Marketplace.Contracts.Tendering:
 // they hold the members that their callers use.
-using System;
 using Fenlalio.CommonLibrary.SOA;
 
 namespace NextWay.Services.Marketplace.Contracts.Tendering
@@ -192,49 +191,9 @@ namespace NextWay.Services.Marketplace.Contracts.Tendering
         public CustomListDataContract<CompanyGroupForReplyDataContract> QueryResult { get; set; }
     }
 
-    public class GetCurrentProcurementContractModelByAwardUniqueIdentifierQueryResultSetDataContract
+    public class GetCurrentProcurementContractModelByAwardUniqueIdentifierQueryResultSetDataContract : AlneDex.Services.Marketplace.Contracts.Tendering.ProcurementContractModelQueryResultSetDataContract
     {
-        public DateTime? ApprovalDate { get; set; }
-
-        public string AwardUniqueIdentifier { get; set; }
-
-        public DateTime? ContractEndDate { get; set; }
-
-        public DateTime? ContractStartDate { get; set; }
-
-        public decimal? ContractValue { get; set; }
-
-        public decimal? ContractValueVAT { get; set; }
-
-        public string Description { get; set; }
-
-        public bool? ExternalFormalizationJOUEPublication { get; set; }
-
-        public bool? ExternalFormalizationNationalPublication { get; set; }
-
-        public bool? ExternalFormalizationPublication { get; set; }
-
-        public bool? ExternalJOUEPublication { get; set; }
-
-        public bool? ExternalNationalPublication { get; set; }
-
-        public bool? ExternalPublication { get; set; }
-
-        public long Id { get; set; }
-
         public string ProcurementContractCurrencyCode { get; set; }
-
-        public string Reference { get; set; }
-
-        public string ReplyAnalysisUniqueIdentifier { get; set; }
-
-        public string RequestUniqueIdentifier { get; set; }
-
-        public DateTime? SendToSupplierDate { get; set; }
-
-        public long? SupplierId { get; set; }
-
-        public string UniqueIdentifier { get; set; }
     }
 
     public class GetCurrentProcurementContractModelByAwardUniqueIdentifierRequestMessage
@@ -454,145 +413,27 @@ namespace NextWay.Services.Marketplace.Contracts.Tendering
         public CustomListDataContract<AlneDex.Services.Marketplace.Contracts.Tendering.GetLotModelListByRequestIdQueryResultSetDataContract> QueryResult { get; set; }
     }
 
-    public class GetProcurementContractModelByAwardUniqueIdentifierQueryResultSetDataContract
+    public class GetProcurementContractModelByAwardUniqueIdentifierQueryResultSetDataContract : AlneDex.Services.Marketplace.Contracts.Tendering.ProcurementContractModelQueryResultSetDataContract
     {
-        public DateTime? ApprovalDate { get; set; }
-
-        public string AwardUniqueIdentifier { get; set; }
-
-        public DateTime? ContractEndDate { get; set; }
-
-        public DateTime? ContractStartDate { get; set; }
-
-        public decimal? ContractValue { get; set; }
-
-        public decimal? ContractValueVAT { get; set; }
-
-        public string Description { get; set; }
-
-        public bool? ExternalFormalizationJOUEPublication { get; set; }
-
-        public bool? ExternalFormalizationNationalPublication { get; set; }
-
-        public bool? ExternalFormalizationPublication { get; set; }
-
-        public bool? ExternalJOUEPublication { get; set; }
-
-        public bool? ExternalNationalPublication { get; set; }
-
-        public bool? ExternalPublication { get; set; }
-
-        public long Id { get; set; }
-
         public string ProcurementContractCurrencyCode { get; set; }
-
-        public string Reference { get; set; }
-
-        public string ReplyAnalysisUniqueIdentifier { get; set; }
-
-        public string RequestUniqueIdentifier { get; set; }
-
-        public DateTime? SendToSupplierDate { get; set; }
-
-        public long? SupplierId { get; set; }
-
-        public string UniqueIdentifier { get; set; }
     }
 
-    public class GetProcurementContractModelByIdQueryResultSetDataContract
+    public class GetProcurementContractModelByIdQueryResultSetDataContract : AlneDex.Services.Marketplace.Contracts.Tendering.ProcurementContractModelQueryResultSetDataContract
     {
-        public DateTime? ApprovalDate { get; set; }
-
-        public string AwardUniqueIdentifier { get; set; }
-
         public string ConcessionValueDetail { get; set; }
 
-        public DateTime? ContractEndDate { get; set; }
-
-        public DateTime? ContractStartDate { get; set; }
-
-        public decimal? ContractValue { get; set; }
-
-        public decimal? ContractValueVAT { get; set; }
-
-        public string Description { get; set; }
-
-        public bool? ExternalFormalizationJOUEPublication { get; set; }
-
-        public bool? ExternalFormalizationNationalPublication { get; set; }
-
-        public bool? ExternalFormalizationPublication { get; set; }
-
-        public bool? ExternalJOUEPublication { get; set; }
-
-        public bool? ExternalNationalPublication { get; set; }
-
-        public bool? ExternalPublication { get; set; }
-
         public string GroupLeaderCompanyCode { get; set; }
-
-        public long Id { get; set; }
 
         public int? PaymentRevenue { get; set; }
 
         public string ProcurementContractCurrencyCode { get; set; }
 
         public int? ProvidedFinancialAdvantages { get; set; }
-
-        public string Reference { get; set; }
-
-        public string ReplyAnalysisUniqueIdentifier { get; set; }
-
-        public string RequestUniqueIdentifier { get; set; }
-
-        public DateTime? SendToSupplierDate { get; set; }
-
-        public long? SupplierId { get; set; }
-
-        public string UniqueIdentifier { get; set; }
     }
 
-    public class GetProcurementContractModelByUniqueIdentifierQueryResultSetDataContract
+    public class GetProcurementContractModelByUniqueIdentifierQueryResultSetDataContract : AlneDex.Services.Marketplace.Contracts.Tendering.ProcurementContractModelQueryResultSetDataContract
     {
-        public DateTime? ApprovalDate { get; set; }
 
-        public string AwardUniqueIdentifier { get; set; }
-
-        public DateTime? ContractEndDate { get; set; }
-
-        public DateTime? ContractStartDate { get; set; }
-
-        public decimal? ContractValue { get; set; }
-
-        public decimal? ContractValueVAT { get; set; }
-
-        public string Description { get; set; }
-
-        public bool? ExternalFormalizationJOUEPublication { get; set; }
-
-        public bool? ExternalFormalizationNationalPublication { get; set; }
-
-        public bool? ExternalFormalizationPublication { get; set; }
-
-        public bool? ExternalJOUEPublication { get; set; }
-
-        public bool? ExternalNationalPublication { get; set; }
-
-        public bool? ExternalPublication { get; set; }
-
-        public long Id { get; set; }
-
-        public string Reference { get; set; }
-
-        public string ReplyAnalysisUniqueIdentifier { get; set; }
-
-        public string RequestUniqueIdentifier { get; set; }
-
-        public DateTime? SendToSupplierDate { get; set; }
-
-        public long? SupplierId { get; set; }
-
-        public string UniqueIdentifier { get; set; }
     }
 
     public class GetReplyAnalysisModelByUniqueIdentifierRequestMessage
@@ -675,131 +516,9 @@ namespace NextWay.Services.Marketplace.Contracts.Tendering
         public string RequestUniqueIdentifier { get; set; }
     }
 
-    public class GetRequestExternalIntegrationDataByProcedureRequestUniqueIndentifierQueryResultSetDataContract
+    public class GetRequestExternalIntegrationDataByProcedureRequestUniqueIndentifierQueryResultSetDataContract : AlneDex.Services.Marketplace.Contracts.Tendering.RequestExternalIntegrationDataQueryResultSetDataContract
     {
-        public bool? AcceptElectronicInvoicing { get; set; }
-
-        public bool AwardedByCentralPurchasingBody { get; set; }
-
-        public string BodyResponsibleEmailAddress { get; set; }
-
-        public string BodyResponsibleFaxNumber { get; set; }
-
-        public string BodyResponsibleForProcedureNameMediation { get; set; }
-
-        public string BodyResponsibleInternetAddressUrl { get; set; }
-
-        public string BodyResponsibleLocation { get; set; }
-
-        public string BodyResponsiblePhoneNumber { get; set; }
-
-        public string ContractPerformanceConditions { get; set; }
-
-        public string CriteriaEvaluation { get; set; }
-
-        public string DescriptionRenewal { get; set; }
-
-        public bool EconomicAndFinancialSelectionCriteria { get; set; }
-
-        public string EconomicAndFinancialSelectionCriteriaDescription { get; set; }
-
-        public int? Employees { get; set; }
-
-        public int? EnvisagedMaximumNumber { get; set; }
-
-        public int? EnvisagedMinimumNumber { get; set; }
-
-        public int? EnvisagedNumberOfOperators { get; set; }
-
-        public string EstimatedTimingNoticesPublished { get; set; }
-
-        public bool ExecutionReservedToProfession { get; set; }
-
-        public long Id { get; set; }
-
-        public bool? IndicateProfessionalQualificationsOfStaff { get; set; }
-
-        public bool? IsRecurrentProcurement { get; set; }
-
-        public bool JointProcurement { get; set; }
-
-        public string MinimumLevelOfEconomic { get; set; }
-
-        public string MinimumLevelStandartRequired { get; set; }
-
-        public string NationalProcurementLaw { get; set; }
-
-        public string NoticeNumberOJ { get; set; }
-
-        public string ObjectiveCriteriaForCandidates { get; set; }
-
-        public int? OperatingYears { get; set; }
-
-        public bool? OptionsAvailable { get; set; }
-
-        public string OptionsDescription { get; set; }
-
         public int? OtherFunds { get; set; }
-
-        public string PersonalSituation { get; set; }
-
-        public string PrecideDeadLineForReview { get; set; }
-
-        public string PriceRevisionFormula { get; set; }
-
-        public bool? ProcurementRelatedToProject { get; set; }
-
-        public string ProjectIdentification { get; set; }
-
-        public bool RecourseToStagedProcedure { get; set; }
-
-        public string ReferenceToRelevantLaw { get; set; }
-
-        public bool ReservedToSocialIntegration { get; set; }
-
-        public bool RestrictedFrameworkOfShelteredProgrammes { get; set; }
-
-        public string ReviewBodyEmailAddress { get; set; }
-
-        public string ReviewBodyFaxNumber { get; set; }
-
-        public string ReviewBodyInternetAddressUrl { get; set; }
-
-        public string ReviewBodyLocation { get; set; }
-
-        public string ReviewBodyName { get; set; }
-
-        public string ReviewBodyPhoneNumber { get; set; }
-
-        public bool RightToAwardWithoutNegotiations { get; set; }
-
-        public string SelectionCriteriaDescription { get; set; }
-
-        public bool SelectionCriteriaInProcurement { get; set; }
-
-        public string ServiceInformationReviewEmailAddress { get; set; }
-
-        public string ServiceInformationReviewFaxNumber { get; set; }
-
-        public string ServiceInformationReviewInternetAddressUrl { get; set; }
-
-        public string ServiceInformationReviewLocation { get; set; }
-
-        public string ServiceInformationReviewName { get; set; }
-
-        public string ServiceInformationReviewPhoneNumber { get; set; }
-
-        public string SolvencyRequired { get; set; }
-
-        public bool? SubjectToRenewal { get; set; }
-
-        public string SuitableToPersueConditionDescription { get; set; }
-
-        public bool? TendersInCatalog { get; set; }
-
-        public bool? UseElectronicOrdering { get; set; }
-
-        public bool? UseEletronicPayment { get; set; }
     }
 
     public class GetRequestPublicContractDocumentsDocumentModelQueryResultSetDataContract
