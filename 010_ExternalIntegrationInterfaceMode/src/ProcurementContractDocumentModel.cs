@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Vortal.CommonLibrary.Common;
 
 namespace ExternalIntegration.InterfaceModel.v1
 {
