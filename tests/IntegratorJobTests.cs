@@ -12,7 +12,7 @@ namespace ExternalIntegration.Tests
     [Collection("Database")]
     public class IntegratorJobTests
     {
-        private const string XVergabeModule = "'ExternalIntegration.MOCKModules.v1.dll', 'ExternalIntegration.MOCKModules.v1.XVergabeMOCKModule'";
+        private const string XVergabeModule = "ExternalIntegration.MOCKModules.v1.XVergabeMOCKModule";
 
         /// <summary>
         /// The program's own job, started as the service starts it, with one cycle run at once.
@@ -48,10 +48,11 @@ namespace ExternalIntegration.Tests
             Sql("DELETE FROM PlatformExternalItem; DELETE FROM ExternalIntegrationSettings;");
         }
 
-        internal static void AddSettings(string operation, string module, int type = 7, string handler = "NULL, NULL")
+        internal static void AddSettings(string operation, string moduleName, int type = 7, string handlerPath = null, string handlerName = null)
         {
             Sql("INSERT INTO ExternalIntegrationSettings (Name, OperationUniqueName, IntegrationModulePath, IntegrationModuleName, InterfaceIntegrationResultPath, InterfaceIntegrationResultName, "
-                + "Type, FastRetryCounter, FastRetryDelay, SlowRetryCounter, SlowRetryDelay) VALUES ('XVergabe', @p0, " + module + ", " + handler + ", @p1, 1, 30, 1, 2)", operation, type);
+                + "Type, FastRetryCounter, FastRetryDelay, SlowRetryCounter, SlowRetryDelay) VALUES ('XVergabe', @p0, 'ExternalIntegration.MOCKModules.v1.dll', @p1, @p2, @p3, @p4, 1, 30, 1, 2)",
+                operation, moduleName, handlerPath, handlerName, type);
         }
 
         internal static long AddItem(string operation, int state = 0, DateTime? retryDate = null, string moduleOperation = null)
@@ -95,7 +96,7 @@ namespace ExternalIntegration.Tests
             for (int i = 0; i < handlers.Length; i++)
             {
                 string assembly = "ExternalIntegration." + handlers[i].Substring(0, handlers[i].LastIndexOf('.')) + ".dll";
-                AddSettings(operations[i], XVergabeModule, handler: "'" + assembly + "', 'ExternalIntegration." + handlers[i] + "'");
+                AddSettings(operations[i], XVergabeModule, handlerPath: assembly, handlerName: "ExternalIntegration." + handlers[i]);
                 ids[i] = AddItem(operations[i], moduleOperation: "pushContract");
             }
 
@@ -153,7 +154,7 @@ namespace ExternalIntegration.Tests
         [Fact]
         public void ModuleThatCannotBeCreated_FailsOnlyItsItem()
         {
-            AddSettings("pushContract", "'ExternalIntegration.MOCKModules.v1.dll', 'ExternalIntegration.MOCKModules.v1.NoSuchModule'");
+            AddSettings("pushContract", "ExternalIntegration.MOCKModules.v1.NoSuchModule");
             AddSettings("cancelPublication", XVergabeModule);
             long broken = AddItem("pushContract");
             long fine = AddItem("cancelPublication");
