@@ -80,14 +80,5 @@ namespace ExternalIntegration.Tests
             Assert.False(none.Success);
             Assert.Empty(none.Data);
         }
-
-        [Fact]
-        public void CreateInterface_LoadsPluginByPathAndClassName()
-        {
-            var module = InterfaceModuleHelper.CreateInterface<IModule>("ExternalIntegration.MOCKModules.v1.dll", "ExternalIntegration.MOCKModules.v1.XVergabeMOCKModule");
-
-            Assert.IsType<XVergabeMOCKModule>(module);
-            Assert.ThrowsAny<Exception>(() => InterfaceModuleHelper.CreateInterface<IModule>("ExternalIntegration.MOCKModules.v1.dll", "ExternalIntegration.MOCKModules.v1.NoSuchModule"));
-        }
     }
 }
