@@ -12,6 +12,8 @@ namespace AlneDex.Archive.Client
 {
     public class ClientArchive
     {
+        private const string TempLocation = "temp";
+
         private readonly string archiveFolder = ConfigurationManager.AppSettings["ArchiveFolder"];
         private readonly string repository = ConfigurationManager.AppSettings["Repository"];
         private readonly string publicFolder = ConfigurationManager.AppSettings["MagicBucket"];
@@ -19,6 +21,11 @@ namespace AlneDex.Archive.Client
         private string ArchivePath(string fileId, string keyLocation = null)
         {
             return Path.Combine(archiveFolder, keyLocation ?? string.Empty, fileId);
+        }
+
+        private static byte[] ReadIfExists(string path)
+        {
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 
         public bool FileExists(string fileId, string fileLocation)
@@ -79,8 +86,7 @@ namespace AlneDex.Archive.Client
 
         public byte[] RetrieveFileDataWithoutValidation(string fileHashName)
         {
-            string path = ArchivePath(fileHashName);
-            return File.Exists(path) ? File.ReadAllBytes(path) : null;
+            return ReadIfExists(ArchivePath(fileHashName));
         }
 
         /// <summary>
@@ -121,11 +127,8 @@ namespace AlneDex.Archive.Client
 
         public byte[] RetrieveTempFileData(string fileHashName, string userCode, string companyCode)
         {
-            string path = ArchivePath(fileHashName, TempLocation);
-            return File.Exists(path) ? File.ReadAllBytes(path) : null;
+            return ReadIfExists(ArchivePath(fileHashName, TempLocation));
         }
-
-        private const string TempLocation = "temp";
     }
 }
 
