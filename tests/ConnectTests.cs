@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using AlneDex.ExternalIntegration.Entities.Connect.BusinessTransactions;
 using AlneDex.Services.Marketplace.Contracts.AppProfiles;
 using ExternalIntegration.ExternalIntegratorHelper.GeneralUse;
@@ -51,6 +54,30 @@ namespace ExternalIntegration.Tests
 
             Assert.True(CallSecurity(user).Success);
             Assert.Equal(1, history.Counter);
+        }
+
+        private static void CountCallsUntilRefused()
+        {
+            BusinessTransaction.CurrentContext = new BusinessTransaction(Guid.NewGuid().ToString(), "C1");
+            int passed = 0;
+            while (passed < 10 && new ConnectSecurity.v1.ConnectSecurity().Execute(null, "GetAwards", new ExternalIntegrationSettings()).Success) passed++;
+            AppDomain.CurrentDomain.SetData("passed", passed);
+        }
+
+        [Fact]
+        public void Security_KeepsItsDefaultOf5CallsWhenTheSettingsAreMissing()
+        {
+            var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            config.Descendants("add").Where(add => ((string)add.Attribute("key") ?? "").StartsWith("ConnectRestriction")).Remove();
+            string path = Path.GetTempFileName();
+            config.Save(path);
+            var domain = AppDomain.CreateDomain("WithoutConnectSettings", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = path });
+
+            domain.DoCallBack(CountCallsUntilRefused);
+
+            Assert.Equal(5, domain.GetData("passed"));
+            AppDomain.Unload(domain);
+            File.Delete(path);
         }
 
         [Fact]
@@ -132,7 +159,7 @@ namespace ExternalIntegration.Tests
         }
 
         [Fact]
-        public void Handler_KeepsErrorFieldsWithoutErrorDetails_ListVariantNeedsErrorMessages()
+        public void Handler_KeepsErrorFieldsWithoutErrorDetails_ListVariantCopiesErrorWithoutMessages()
         {
             var earlier = new GetAwardsBusinessTransactionOuput { ErrorCode = ExternalIntegrationErrorCodes.PermanentErpError };
             var noDetails = HandlerResult("GetAwards", null, earlier);
@@ -144,7 +171,7 @@ namespace ExternalIntegration.Tests
             Assert.Same(earlier, noDetails.ResponseConnect);
             Assert.True(earlier.Success);
             Assert.Equal(ExternalIntegrationErrorCodes.PermanentErpError, earlier.ErrorCode);
-            Assert.Equal(ExternalIntegrationErrorCodes.Error, ((BusinessTransactionExternalIntegrationOutput)listWithoutMessages.ResponseConnect).ErrorCode);
+            Assert.Equal(ExternalIntegrationErrorCodes.errMaxRequestsSent, ((BusinessTransactionExternalIntegrationOutput)listWithoutMessages.ResponseConnect).ErrorCode);
         }
 
         [Fact]

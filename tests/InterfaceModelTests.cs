@@ -49,7 +49,7 @@ namespace ExternalIntegration.Tests
         }
 
         [Fact]
-        public void MergedModel_KeepsMembersOfBothFilesThroughDataContractSerializer()
+        public void Models_KeepTheirMembersThroughDataContractSerializer()
         {
             var award = new AwardModel { Id = 7, PPI = "PPI-1", AwardComments = "comment", Description = "from the second file", IsSubmitted = true };
             var serializer = new DataContractSerializer(typeof(AwardModel));
@@ -64,6 +64,12 @@ namespace ExternalIntegration.Tests
             Assert.Equal("comment", copy.AwardComments);
             Assert.Equal("from the second file", copy.Description);
             Assert.True(copy.IsSubmitted);
+
+            serializer = new DataContractSerializer(typeof(AuctionModel));
+            stream = new MemoryStream();
+            serializer.WriteObject(stream, new AuctionModel { AdditionalInformationElectronicAuction = "auction on 2027-02-01" });
+            stream.Position = 0;
+            Assert.Equal("auction on 2027-02-01", ((AuctionModel)serializer.ReadObject(stream)).AdditionalInformationElectronicAuction);
         }
     }
 }

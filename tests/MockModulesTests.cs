@@ -67,7 +67,7 @@ namespace ExternalIntegration.Tests
         }
 
         [Fact]
-        public void Place_AnswersOk_OperationWithoutCaseLeavesResultUnset()
+        public void Place_AnswersOk_OperationWithoutCaseFailsWithMessage()
         {
             var module = new PLACEMOCKModule();
 
@@ -79,6 +79,7 @@ namespace ExternalIntegration.Tests
             Assert.Equal("OK", ok.Data["ResultCodeDescription"]);
             Assert.False(none.Success);
             Assert.Empty(none.Data);
+            Assert.Equal("The operation getExpedientState was not expected.", none.ErrorMessage);
         }
     }
 }

@@ -25,8 +25,11 @@ namespace ExternalIntegration.ConnectSecurity.v1
         BusinessTransaction CurrentContext = BusinessTransaction.CurrentContext;
 
         public ConnectSecurity() {
-            Int32.TryParse(ConfigurationManager.AppSettings["ConnectRestrictionTimeoutSeconds"], out _connectRestrictionTimeoutSeconds);
-            Int32.TryParse(ConfigurationManager.AppSettings["ConnectRestrictionMaxRetries"], out _connectRestrictionMaxRetries);
+            int timeoutSeconds, maxRetries;
+            if (Int32.TryParse(ConfigurationManager.AppSettings["ConnectRestrictionTimeoutSeconds"], out timeoutSeconds))
+                _connectRestrictionTimeoutSeconds = timeoutSeconds;
+            if (Int32.TryParse(ConfigurationManager.AppSettings["ConnectRestrictionMaxRetries"], out maxRetries))
+                _connectRestrictionMaxRetries = maxRetries;
         }
 
         public IModuleValidatorResult Execute(string internalData, string operationName, ExternalIntegrationSettings settings)

@@ -58,9 +58,9 @@ namespace ExternalIntegration.ModelConverter.v1
             ret.MaximumNumberLotsThatAwardedOneTenderer = dc.MaximumNumberLotsThatAwardedOneTenderer ?? 0;
             ret.LotsRules = dc.LotsRules;
             
-            // A missing bid maintenance due date becomes the current local time at conversion, so
-            // the value differs between calls for the same request.
-            ret.DueDateForBidMaintenanceTerm = dc.DueDateForBidMaintenanceTerm ?? DateTime.Now;
+            // A missing bid maintenance due date stays DateTime.MinValue, as the model's other unset
+            // dates do.
+            ret.DueDateForBidMaintenanceTerm = dc.DueDateForBidMaintenanceTerm ?? DateTime.MinValue;
             ret.BidMaintenanceTerm = dc.BidMaintenanceTerm ?? 0;
             ret.BidMaintenanceTermType = dc.BidMaintenanceTermType ?? 0;
             ret.OpeningOfProposalsIsAPublicEvent = dc.OpeningOfProposalsIsAPublicEvent ?? false;

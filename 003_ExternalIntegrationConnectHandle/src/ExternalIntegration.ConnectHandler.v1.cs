@@ -348,10 +348,7 @@ namespace ExternalIntegration.ConnectHandler.v1
             output.Success = result.Success;
             output.StackTrace = result.StackTrace;
 
-            // Unlike the other handlers, this one also requires a non-null ErrorMessages list. An
-            // error that carries only an ErrorType or additional messages leaves the output's
-            // error fields untouched.
-            if (result.ErrorMessagesConnect != null && result.ErrorMessagesConnect.ErrorMessages != null)
+            if (result.ErrorMessagesConnect != null)
             {
                 output.ErrorCode = result.ErrorMessagesConnect.ErrorType;
                 output.ErrorMessages = result.ErrorMessagesConnect.ErrorMessages;

@@ -12,6 +12,7 @@ namespace ExternalIntegration.InterfaceModel.v1
     {
         private string _additionalInformationElectronicAuction;
 
+        [DataMember(IsRequired = false)]
         public string AdditionalInformationElectronicAuction
         {
             get

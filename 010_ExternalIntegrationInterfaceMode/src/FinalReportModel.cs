@@ -3,10 +3,7 @@ using System.Runtime.Serialization;
 
 namespace ExternalIntegration.InterfaceModel.v1
 {
-    /// <summary>
-    /// Has no DataContract attribute, so the DataMember markers on its members do not take effect
-    /// and DataContractSerializer handles it as a plain type.
-    /// </summary>
+    [DataContract]
     public class FinalReportModel
     {
         private Int64 _id;

@@ -5,6 +5,7 @@ namespace ExternalIntegration.InterfaceModel.v1
     /// <summary>
     /// This is a contract document. FileId is a string reference to the file, not its content.
     /// </summary>
+    [DataContract]
     public class ProcurementContractDocumentModel
     {
         #region Declarations

@@ -50,8 +50,8 @@ namespace ExternalIntegration.MOCKModules.v1
         /// </summary>
         public IModuleIntegrationResult Execute(PlatformExternalItem item, ExternalIntegrationSettings settings)
         {
-            // Kept as the fallback for operations the switch does not handle; every handled case
-            // replaces it.
+            // Kept for operations the switch does not handle, which get a message on it; every
+            // handled case replaces it.
             IModuleIntegrationResult result = new IntegrationResult();
 
             string opName = item.OperationUniqueName;
@@ -60,9 +60,8 @@ namespace ExternalIntegration.MOCKModules.v1
             // matches no member, so an unknown or differently cased name fails here instead of
             // reaching the switch.
             PLACEOperationEnum operationType = (PLACEOperationEnum)Enum.Parse(typeof(PLACEOperationEnum), opName);
-            // Members with no case below (publishPriorInformationNotice, getExpedientState) fall
-            // through the switch and return the empty result created above, whose Success is left
-            // at its default.
+            // Members with no case below (publishPriorInformationNotice, getExpedientState) reach
+            // the default branch and come back as a failed result with a message.
             switch (operationType)
             {
                 case PLACEOperationEnum.publishContractNotice:
@@ -97,6 +96,9 @@ namespace ExternalIntegration.MOCKModules.v1
                     break;
                 case PLACEOperationEnum.viewCODICE:
                     result = ViewCODICE(item, settings);
+                    break;
+                default:
+                    result.ErrorMessage = string.Format("The operation {0} was not expected.", operationType);
                     break;
             }
             return result;

@@ -15,7 +15,7 @@ static class Program
             var result = module.Execute(new PlatformExternalItem { OperationUniqueName = operation, IntegrationName = "PLACE" }, new ExternalIntegrationSettings { Type = IntegrationTypeEnum.PLACE });
             object code;
             result.Data.TryGetValue("ResultCode", out code);
-            Console.WriteLine("{0}: Success={1} ResultCode={2}", operation, result.Success, code);
+            Console.WriteLine("{0}: Success={1} ResultCode={2} {3}", operation, result.Success, code, result.ErrorMessage);
         }
     }
 }
