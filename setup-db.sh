@@ -16,5 +16,5 @@ for db in externalintegration externalintegration_test; do
   mysql -uroot -e "CREATE DATABASE IF NOT EXISTS $db;
     CREATE USER IF NOT EXISTS 'integrator'@'127.0.0.1' IDENTIFIED BY 'integrator';
     GRANT ALL ON $db.* TO 'integrator'@'127.0.0.1';"
-  mysql -uroot $db < 012_ExternalIntegrationExternalInteg/ExternalIntegration.sql
+  mysql -uroot $db < ExternalIntegration.ExternalIntegrator/ExternalIntegration.sql
 done
