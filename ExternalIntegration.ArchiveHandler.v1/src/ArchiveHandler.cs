@@ -59,7 +59,7 @@ namespace ExternalIntegration.ArchiveHandler.v1
             // The path is built by plain concatenation, so the configured Repository value must
             // end with a directory separator; WriteAllText overwrites an existing file of the same
             // name.
-            System.IO.File.WriteAllText(repository + fileId, xmlData);
+            File.WriteAllText(repository + fileId, xmlData);
 
             return StorePublicFile(fileId, false);
         }
@@ -69,7 +69,7 @@ namespace ExternalIntegration.ArchiveHandler.v1
             // The file is written to the caller's path, while StorePublicFile still receives only
             // fileId, so publishing succeeds only if that id matches what the archive expects for
             // this path.
-            System.IO.File.WriteAllText(completePublicFilePath, xmlData);
+            File.WriteAllText(completePublicFilePath, xmlData);
 
             return StorePublicFile(fileId, false);
         }

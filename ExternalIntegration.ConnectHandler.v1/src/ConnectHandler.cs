@@ -123,19 +123,19 @@ namespace ExternalIntegration.ConnectHandler.v1
             {
                 // The response is updated in place, so the object on the integration and the one
                 // placed on the result are the same instance.
-                var resUnCasted = (BusinessTransactionExternalIntegrationOutput)result.Integration.ResponseConnect;
+                var output = (BusinessTransactionExternalIntegrationOutput)result.Integration.ResponseConnect;
 
-                resUnCasted.Success = result.Success;
-                resUnCasted.StackTrace = result.StackTrace;
+                output.Success = result.Success;
+                output.StackTrace = result.StackTrace;
 
                 if(result.ErrorMessagesConnect != null)
                 {
-                    resUnCasted.ErrorCode = result.ErrorMessagesConnect.ErrorType;
-                    resUnCasted.ErrorMessages = result.ErrorMessagesConnect.ErrorMessages;
-                    resUnCasted.ErrorMessagesAdittional = result.ErrorMessagesConnect.AdditionalErrorMessages;
+                    output.ErrorCode = result.ErrorMessagesConnect.ErrorType;
+                    output.ErrorMessages = result.ErrorMessagesConnect.ErrorMessages;
+                    output.ErrorMessagesAdittional = result.ErrorMessagesConnect.AdditionalErrorMessages;
                 }
 
-                result.ResponseConnect = resUnCasted;
+                result.ResponseConnect = output;
             }
 
 

@@ -34,13 +34,10 @@ namespace ExternalIntegration.ConnectSecurity.v1
 
         public IModuleValidatorResult Execute(string internalData, string operationName, ExternalIntegrationSettings settings)
         {
-            IModuleValidatorResult result = new ValidatorResult();
             // This runs outside the try block, so an operation name that is not a member of the
             // enum throws to the caller instead of coming back as a failed result.
             ConnectOperationEnum operation = (ConnectOperationEnum)Enum.Parse(typeof(ConnectOperationEnum), operationName);
-            result = ValidateRequestHistory(internalData, operation);
-
-            return result;
+            return ValidateRequestHistory(internalData, operation);
         }
 
         private IModuleValidatorResult ValidateRequestHistory(string internalData, ConnectOperationEnum operationType) {

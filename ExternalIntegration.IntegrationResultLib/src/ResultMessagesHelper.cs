@@ -115,11 +115,10 @@ namespace ExternalIntegration.IntegrationResultLib.Helpers
         /// </summary>
         private string GetMessageHashCode(string textToCode, ExternalIntegrationSettings externalIntegrationSettings)
         {
-            string sentenceCode = null;
             SHA1 sha1 = SHA1.Create();
             // SHA1 yields 20 bytes, so the code is 40 uppercase hex characters with the dashes
             // from BitConverter removed.
-            sentenceCode = BitConverter.ToString(sha1.ComputeHash(Encoding.UTF8.GetBytes(textToCode)))
+            string sentenceCode = BitConverter.ToString(sha1.ComputeHash(Encoding.UTF8.GetBytes(textToCode)))
                             .Replace("-", string.Empty).ToUpperInvariant();
 
             // A code listed in the settings as colliding is rehashed with its configured prefix
@@ -141,8 +140,6 @@ namespace ExternalIntegration.IntegrationResultLib.Helpers
         /// </summary>
         private string GetCollisionSolutionPrefix(string code, ExternalIntegrationSettings externalIntegrationSettings)
         {
-            string prefix = null;
-
             if (collisionDictionary == null)
             {
                 GetCollisionDictionary(externalIntegrationSettings.IntegrationData);
@@ -150,9 +147,7 @@ namespace ExternalIntegration.IntegrationResultLib.Helpers
 
             // Only called after CodeHasCollisions returned true, so the dictionary is loaded and
             // the key exists.
-            prefix = collisionDictionary[code];
-
-            return prefix;
+            return collisionDictionary[code];
         }
 
         /// <summary>
@@ -160,17 +155,13 @@ namespace ExternalIntegration.IntegrationResultLib.Helpers
         /// </summary>
         private bool CodeHasCollisions(string code, ExternalIntegrationSettings externalIntegrationSettings)
         {
-            bool codeHasCollisions = false;
-
             if (collisionDictionary == null)
             {
                 // Reads the collision list from the settings' IntegrationData XML.
                 collisionDictionary = GetCollisionDictionary(externalIntegrationSettings.IntegrationData);
             }
 
-            codeHasCollisions = collisionDictionary.ContainsKey(code);
-
-            return codeHasCollisions;
+            return collisionDictionary.ContainsKey(code);
         }
 
         private Dictionary<string, string> GetCollisionDictionary(string xml)

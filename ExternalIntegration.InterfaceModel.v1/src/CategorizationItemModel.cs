@@ -186,7 +186,7 @@ namespace ExternalIntegration.InterfaceModel.v1
                 }
             }
             // Null when no node in this subtree is flagged IsMain; callers must check for it.
-            return (CategorizationItemModel)null;
+            return null;
         }
 
         public CategorizationItemModel()

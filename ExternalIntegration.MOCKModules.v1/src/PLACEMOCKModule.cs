@@ -42,12 +42,11 @@ namespace ExternalIntegration.MOCKModules.v1
 
 
         /// <summary>
+        /// Entry point to executing methods in integration module.
+        /// </summary>
         /// <param name="item">Instance of class PlatformExternalItem describing published entity.</param>
         /// <param name="settings">Instance of class ExternalIntegrationSettings containing application settings defined in database.</param>
         /// <returns>Instance of class IntegrationResult containing result values.</returns>
-        ///
-        /// Entry point to executing methods in integration module.
-        /// </summary>
         public IModuleIntegrationResult Execute(PlatformExternalItem item, ExternalIntegrationSettings settings)
         {
             // Kept for operations the switch does not handle, which get a message on it; every

@@ -180,10 +180,9 @@ namespace ExternalIntegration.MOCKModules.v1
             doc.XmlResolver = null;
             doc.InnerXml = xml;
 
-            XmlDocument xmlDocument = doc;
             // SelectSingleNode returns null when the path is missing, and the loop then throws
             // NullReferenceException.
-            XmlNode xmlNode = xmlDocument.SelectSingleNode(xPathToLoad);
+            XmlNode xmlNode = doc.SelectSingleNode(xPathToLoad);
             foreach (XmlNode childNode in xmlNode.ChildNodes)
             {
                 // Every child node needs both Key and Value attributes; a missing attribute or a

@@ -283,8 +283,7 @@ namespace ExternalIntegration.ModelConverter.v1
                 
         private static CurrencyRefDataModel Transform(CurrencyRefData currencyRefData)
         {
-            CurrencyRefDataModel dc = new CurrencyRefDataModel();
-            return dc;
+            return new CurrencyRefDataModel();
         }
         #endregion
 

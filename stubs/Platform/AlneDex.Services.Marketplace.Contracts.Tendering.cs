@@ -1295,7 +1295,7 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
 
     public class JOUERequestAmendmentDetailMappingDataContract
     {
-        public int ChangeDateType { get; set; }
+        public int? ChangeDateType { get; set; }
 
         public int ChangeType { get; set; }
 
@@ -1399,7 +1399,7 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
 
         public bool? IsExternalProposal { get; set; }
 
-        public long OriginatorPartyId { get; set; }
+        public long? OriginatorPartyId { get; set; }
 
         public decimal? TotalValue { get; set; }
 
