@@ -122,7 +122,7 @@ namespace ExternalIntegration.InterfaceModel.v1
         private List<string> _classificationCodes;
         private List<string> _admissionCriteriaCodes;
         #endregion
-        #region Propreties
+        #region Properties
 
         /// <summary>
         /// Every member is IsRequired = false. A message that leaves any of them out still

@@ -15,7 +15,7 @@ namespace ExternalIntegration.ModelConverter.v1
 {
     public partial class Factory : InterfaceModel.v1.IFactory
     {
-        #region GetFinacialSettingsAmendment
+        #region GetFinancialSettingsAmendment
         /// <summary>
         /// Returns null when the service answers with no response or no result, so there is no
         /// partial model.

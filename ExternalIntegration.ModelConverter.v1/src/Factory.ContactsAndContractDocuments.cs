@@ -337,7 +337,7 @@ namespace ExternalIntegration.ModelConverter.v1
 
                     if (response != null && response.QueryResult != null)
                     {
-                        return Transfrom(response.QueryResult);
+                        return Transform(response.QueryResult);
                     }
                 }
             }
@@ -348,7 +348,7 @@ namespace ExternalIntegration.ModelConverter.v1
         /// Precondition: dc is not null. Price and IsPaid are copied as returned, with no
         /// conversion.
         /// </summary>
-        private static ContractDocumentModel Transfrom(GetRequestContractDocumentsByRequestIDQueryResultSetDataContract dc)
+        private static ContractDocumentModel Transform(GetRequestContractDocumentsByRequestIDQueryResultSetDataContract dc)
         {
             return new ContractDocumentModel
             {
@@ -365,7 +365,7 @@ namespace ExternalIntegration.ModelConverter.v1
         public DocumentModel GetDocumentModel(long documentId)
         {
             // The response is declared outside the using block so it can be read after the client
-            // is disposed. Transfrom reads only the returned message, never the client.
+            // is disposed. Transform reads only the returned message, never the client.
             GetDocumentByIdResponseMessage response = new GetDocumentByIdResponseMessage();
 
             using ( var client = new DocumentsServiceClient(InterfaceModuleHelper.GetEndpointConfigurationName(InterfaceModuleHelper.EndpointEnum.DocumentsService, marketplaceLocation)))
@@ -378,11 +378,11 @@ namespace ExternalIntegration.ModelConverter.v1
             }
             
 
-            // Doc is checked here because Transfrom dereferences dc.Doc for every field. A missing
+            // Doc is checked here because Transform dereferences dc.Doc for every field. A missing
             // document therefore gives null instead of an exception.
             if (response != null && response.Doc != null)
             {
-                return this.Transfrom(response);
+                return this.Transform(response);
             }
 
             return null;
@@ -391,7 +391,7 @@ namespace ExternalIntegration.ModelConverter.v1
         /// <summary>
         /// Precondition: dc.Doc is not null, which only the caller checks.
         /// </summary>
-        private DocumentModel Transfrom(GetDocumentByIdResponseMessage dc)
+        private DocumentModel Transform(GetDocumentByIdResponseMessage dc)
         {
             return new DocumentModel
             {

@@ -158,7 +158,7 @@ namespace ExternalIntegration.ModelConverter.v1
                 AlneDex.Services.Marketplace.Contracts.Eauctions.GetAuctionByProcedureRequestIdResponseMessage response = services.GetAuctionByProcedureRequestId(request);
                 if (response != null && response.QueryResult != null)
                 {
-                    return Trasform(response.QueryResult);
+                    return Transform(response.QueryResult);
                 }
             }
 
@@ -169,7 +169,7 @@ namespace ExternalIntegration.ModelConverter.v1
         /// <summary>
         /// Only the additional electronic auction information is carried into the model.
         /// </summary>
-        public static AuctionModel Trasform(AlneDex.Services.Marketplace.Contracts.Eauctions.GetAuctionByProcedureRequestIdQueryResultSetDataContract dc)
+        public static AuctionModel Transform(AlneDex.Services.Marketplace.Contracts.Eauctions.GetAuctionByProcedureRequestIdQueryResultSetDataContract dc)
         {
             return new AuctionModel()
             {
